@@ -12,8 +12,8 @@ namespace ListParser
         {
             var data = "";
             // args[0] is the input file and args[1] the output file, so both must be given.
-            System.IO.StreamReader sr = new System.IO.StreamReader(args[0]);
-            System.IO.StreamWriter sw = new System.IO.StreamWriter(args[1]);
+            using System.IO.StreamReader sr = new System.IO.StreamReader(args[0]);
+            using System.IO.StreamWriter sw = new System.IO.StreamWriter(args[1]);
 
             Regex delimiter = new Regex("-|  o |> |[1-9][0-9]?.", RegexOptions.Multiline | RegexOptions.Compiled);
 
