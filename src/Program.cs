@@ -15,7 +15,7 @@ namespace ListParser
             using System.IO.StreamReader sr = new System.IO.StreamReader(args[0]);
             using System.IO.StreamWriter sw = new System.IO.StreamWriter(args[1]);
 
-            Regex delimiter = new Regex("-|  o |> |[1-9][0-9]?.", RegexOptions.Multiline | RegexOptions.Compiled);
+            Regex delimiter = new Regex("^-|^  o |^> |^[1-9][0-9]?\\.", RegexOptions.Multiline | RegexOptions.Compiled);
 
             // Any run of whitespace, including line breaks, becomes a single space.
             Regex newLineCleaner = new Regex("\\s+|\\s+\\n|\\n|\\r\\n");
